@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace LiteHtml
+{
+	public class HtmlControl : FrameworkElement
+	{
+	}
+}
