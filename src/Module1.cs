@@ -12,7 +12,7 @@ internal sealed class Module1
 	internal static ScrollViewer FindSurroundingScrollViewer(HtmlControl ctrl)
 	{
 		List<FrameworkElement> found = new List<FrameworkElement>();
-		mh filter = new mh();
+		ScrollViewerFilter filter = new ScrollViewerFilter();
 		filter.StopAfterFirst = true;
 		TreeHelpers.FindUpInTree(found, ctrl, null, filter);
 		// A result is returned only when exactly one element was found.

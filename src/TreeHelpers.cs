@@ -3,7 +3,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 
-internal sealed class mh
+internal sealed class ScrollViewerFilter
 {
 	internal bool StopAfterFirst { get; set; }
 
@@ -15,7 +15,7 @@ internal sealed class mh
 
 internal static class TreeHelpers
 {
-	internal static void FindUpInTree(List<FrameworkElement> found, DependencyObject start, DependencyObject stopAt, mh filter)
+	internal static void FindUpInTree(List<FrameworkElement> found, DependencyObject start, DependencyObject stopAt, ScrollViewerFilter filter)
 	{
 		DependencyObject current = VisualTreeHelper.GetParent(start);
 		while (current != null && current != stopAt)
