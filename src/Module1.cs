@@ -18,7 +18,7 @@ internal sealed class Module1
 		// A result is returned only when exactly one element was found.
 		if (found.Count == 1)
 		{
-			return (ScrollViewer)(object)found[0];
+			return (ScrollViewer)found[0];
 		}
 		return null;
 	}
